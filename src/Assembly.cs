@@ -30,3 +30,5 @@ using System.Runtime.InteropServices;
 //
 [assembly: AssemblyVersion("1.1.1.0")]
 [assembly: AssemblyFileVersion("1.1.1.0")]
+
+[assembly: System.Runtime.CompilerServices.InternalsVisibleTo("ICRSystem.Tests")]

@@ -1,5 +1,4 @@
 using HandyProcess;
-using HandyProcess.Models;
 using ICRSystem.Models;
 using System;
 using System.Collections.Generic;
@@ -30,7 +29,7 @@ namespace ICRSystem
                 this.BackColor = Color.FromArgb(48, 166, 106);
             }
             LoadData("");
-            WorkManager.Instance.LoadProduct(this.dComboBoxProductInfo, "", 1);
+            MasterData.LoadProduct(this.dComboBoxProductInfo, "", 1);
             // The quantity box is prefilled from the shared settings, so the last quantity used
             // shows again.
             this.dTextBoxQuantity.Text = OrderManager.ExportModel.ExportQuantity.ToString();
@@ -135,7 +134,7 @@ namespace ICRSystem
                 MessageBoxTips.Show("请选择正确的产品信息！", "消 息", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
             }
-            ProductModel product = WorkManager.Instance.SelectProduct(strs[0]);
+            ProductInfo product = MasterData.SelectProduct(strs[0]);
             if (product == null || product.Id == null)
             {
                 MessageBoxTips.Show("选择的产品信息未找到数据！", "消 息", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);

@@ -33,7 +33,7 @@ namespace ICRSystem
                 this.BackColor = System.Drawing.Color.FromArgb(48, 166, 106);
             }
 
-            WorkManager.Instance.LoadProduct(this.dComboBoxProductInfo);
+            MasterData.LoadProduct(this.dComboBoxProductInfo);
             // Validity defaults to three years less one day from the production date, e.g.
             // 2024-03-15 gives 2027-03-14. The ValueChanged handler applies the same rule, so a
             // manually chosen validity date is overwritten whenever the production date changes.
@@ -77,7 +77,7 @@ namespace ICRSystem
                 MessageBoxTips.Show("请选择正确的产品信息！", "消 息", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
             }
-            var product = WorkManager.Instance.SelectProduct(text[0]);
+            var product = MasterData.SelectProduct(text[0]);
             if (product == null || product.Id == null)
             {
                 MessageBoxTips.Show("选择的产品信息未找到数据！", "消 息", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);

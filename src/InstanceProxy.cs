@@ -1,6 +1,5 @@
 using FSLib.App.SimpleUpdater;
 using HandyModule;
-using HandyModule.Hook;
 using HandyProcess;
 using ICRSystem.Forms;
 using ICRSystem.Models;
@@ -25,9 +24,16 @@ namespace ICRSystem
     class InstanceProxy : MarshalByRefObject
     {
         public static string[] CommandLineArgs { get; internal set; }
+
+        /// <summary>
+        /// Raised in the first instance when another start hands over its arguments.
+        /// </summary>
+        public static event EventHandler<InstanceCallbackEventArgs> CommandLineArgsReceived;
+
         public void SetCommandLineArgs(string[] commandLineArgs)
         {
             CommandLineArgs = commandLineArgs;
+            CommandLineArgsReceived?.Invoke(this, new InstanceCallbackEventArgs(commandLineArgs));
         }
 
     }

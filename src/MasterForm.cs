@@ -166,7 +166,7 @@ namespace ICRSystem
             dGridListWorkTeam.Columns.Add(new DSkinGridListColumn() { Name = "班组名称", DataPropertyName = "Name", Width = 150 });
             dGridListWorkTeam.Columns.Add(new DSkinGridListColumn() { Name = "班组成员", DataPropertyName = "Member", Width = 150 });
             dGridListWorkTeam.Columns.Add(new DSkinGridListColumn() { Name = "班组时长", DataPropertyName = "Duration", Width = 100 });
-            dGridListWorkTeam.Columns.Add(new DSkinGridListColumn() { Name = "备注", DataPropertyName = "Description", Width = 130 });
+            dGridListWorkTeam.Columns.Add(new DSkinGridListColumn() { Name = "备注", DataPropertyName = "Remarks", Width = 130 });
             dGridListWorkTeam.Columns.Add(new DSkinGridListColumn() { Name = "操作", DataPropertyName = "Operation", Width = 150, CellTemplate = typeof(GridListEditDelete) });
 
             List<WorkTeamInfo> workTeamInfos = null;

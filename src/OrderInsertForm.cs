@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Forms;
 using HandyProcess;
-using HandyProcess.Models;
+using ICRSystem.Models;
 
 namespace ICRSystem
 {
@@ -21,7 +21,7 @@ namespace ICRSystem
             //自动分配一个单号
             dTextBoxOrderSN.Text = Guid.NewGuid().ToString().ToUpper().Replace("-", "");
             //加载产品
-            WorkManager.Instance.LoadProduct(dComboBoxProductInfo, "", 1);
+            MasterData.LoadProduct(dComboBoxProductInfo, "", 1);
         }
 
         /// <summary>
@@ -74,7 +74,7 @@ namespace ICRSystem
                 MessageBoxTips.Show("请选择正确的产品信息！");
                 return;
             }
-            ProductModel productModel = WorkManager.Instance.SelectProduct(productArray[0]);
+            ProductInfo productModel = MasterData.SelectProduct(productArray[0]);
             if (productModel == null || productModel.Id == null)
             {
                 MessageBoxTips.Show("选择的产品信息未找到数据！");

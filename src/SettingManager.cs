@@ -1,6 +1,5 @@
 using HandyModule;
 using HandyProcess;
-using HandyProcess.Models;
 using ICRSystem.Models;
 using ICRSystem.Properties;
 using System;
