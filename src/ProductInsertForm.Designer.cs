@@ -176,18 +176,18 @@ namespace ICRSystem
             ResumeLayout(false);
         }
 
-        private DSkinLabel dLabelId;
-        private DSkinLabel dLabelName;
-        private DSkinLabel dLabelPackageSize;
-        private DSkinLabel dLabelRelationPackages;
-        private DSkinLabel dLabelDescription;
-        private DSkinTextBox dTextBoxId;
-        private DSkinTextBox dTextBoxName;
-        private DSkinTextBox dTextBoxPackageSize;
-        private DSkinTextBox dTextBoxRelationPackages;
-        private DSkinTextBox dTextBoxDescription;
-        private DSkinButton dButtonSave;
-        private DSkinButton dButtonCancel;
-        private DSkinPanel dPanelMain;
+        protected DSkinLabel dLabelId;
+        protected DSkinLabel dLabelName;
+        protected DSkinLabel dLabelPackageSize;
+        protected DSkinLabel dLabelRelationPackages;
+        protected DSkinLabel dLabelDescription;
+        protected DSkinTextBox dTextBoxId;
+        protected DSkinTextBox dTextBoxName;
+        protected DSkinTextBox dTextBoxPackageSize;
+        protected DSkinTextBox dTextBoxRelationPackages;
+        protected DSkinTextBox dTextBoxDescription;
+        protected DSkinButton dButtonSave;
+        protected DSkinButton dButtonCancel;
+        protected DSkinPanel dPanelMain;
     }
 }

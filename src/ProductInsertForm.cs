@@ -34,21 +34,32 @@ namespace ICRSystem
         }
 
         /// <summary>
-        /// 保存产品
+        /// 保存按键：只有保存成功才返回 OK，失败时窗体保持打开
         /// </summary>
         private void DButtonSave_Click(object sender, EventArgs e)
+        {
+            if (Save())
+            {
+                DialogResult = DialogResult.OK;
+            }
+        }
+
+        /// <summary>
+        /// 保存，成功时返回 true
+        /// </summary>
+        protected virtual bool Save()
         {
             string id = dTextBoxId.Text.Trim();
             if (id == "")
             {
                 MessageBoxTips.Show("请填写产品代码！");
-                return;
+                return false;
             }
             //产品代码是主键，不能重复
             if (MasterData.SelectProduct(id) != null)
             {
                 MessageBoxTips.Show("此产品代码已经存在产品表中！" + id);
-                return;
+                return false;
             }
 
             ProductInfo productInfo = new ProductInfo()
@@ -62,11 +73,9 @@ namespace ICRSystem
             if (!MasterData.Insert(productInfo))
             {
                 MessageBoxTips.Show("新增产品信息失败！");
-                return;
+                return false;
             }
-
-            // 只有保存成功才返回 OK，失败时窗体保持打开。
-            DialogResult = DialogResult.OK;
+            return true;
         }
 
         /// <summary>

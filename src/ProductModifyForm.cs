@@ -7,7 +7,7 @@ namespace ICRSystem
     /// <summary>
     /// 产品信息修改
     /// </summary>
-    public partial class ProductModifyForm : BaseForm
+    public class ProductModifyForm : ProductInsertForm
     {
         /// <summary>
         /// 正在修改的产品，OtherField1..5 等未显示的字段保持原值
@@ -19,7 +19,7 @@ namespace ICRSystem
         /// </summary>
         public ProductModifyForm(ProductInfo productInfo)
         {
-            InitializeComponent();
+            Text = "修改产品";
             this.productInfo = productInfo;
             //产品代码是主键，修改时固定不变
             dTextBoxId.Text = productInfo.Id;
@@ -31,30 +31,14 @@ namespace ICRSystem
         }
 
         /// <summary>
-        /// 窗体加载
-        /// </summary>
-        private void ProductModifyForm_Load(object sender, EventArgs e)
-        {
-            if (Owner != null)
-            {
-                BackColor = System.Drawing.Color.FromArgb(255, Owner.BackColor);
-                BackgroundImage = Owner.BackgroundImage;
-            }
-            else
-            {
-                BackColor = System.Drawing.Color.FromArgb(48, 166, 106);
-            }
-        }
-
-        /// <summary>
         /// 保存产品
         /// </summary>
-        private void DButtonSave_Click(object sender, EventArgs e)
+        protected override bool Save()
         {
             if (string.IsNullOrWhiteSpace(productInfo.Id))
             {
                 MessageBoxTips.Show("请填写产品代码！");
-                return;
+                return false;
             }
 
             productInfo.Name = dTextBoxName.Text;
@@ -64,18 +48,9 @@ namespace ICRSystem
             if (!MasterData.Update(productInfo))
             {
                 MessageBoxTips.Show("修改产品信息失败！" + productInfo.Id);
-                return;
+                return false;
             }
-
-            DialogResult = DialogResult.OK;
-        }
-
-        /// <summary>
-        /// 取消关闭
-        /// </summary>
-        private void DButtonCancel_Click(object sender, EventArgs e)
-        {
-            DialogResult = DialogResult.Cancel;
+            return true;
         }
     }
 }

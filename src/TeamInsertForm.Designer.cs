@@ -176,18 +176,18 @@ namespace ICRSystem
             ResumeLayout(false);
         }
 
-        private DSkinLabel dLabelId;
-        private DSkinLabel dLabelName;
-        private DSkinLabel dLabelMember;
-        private DSkinLabel dLabelDuration;
-        private DSkinLabel dLabelRemarks;
-        private DSkinTextBox dTextBoxId;
-        private DSkinTextBox dTextBoxName;
-        private DSkinTextBox dTextBoxMember;
-        private DSkinTextBox dTextBoxDuration;
-        private DSkinTextBox dTextBoxRemarks;
-        private DSkinButton dButtonSave;
-        private DSkinButton dButtonCancel;
-        private DSkinPanel dPanelMain;
+        protected DSkinLabel dLabelId;
+        protected DSkinLabel dLabelName;
+        protected DSkinLabel dLabelMember;
+        protected DSkinLabel dLabelDuration;
+        protected DSkinLabel dLabelRemarks;
+        protected DSkinTextBox dTextBoxId;
+        protected DSkinTextBox dTextBoxName;
+        protected DSkinTextBox dTextBoxMember;
+        protected DSkinTextBox dTextBoxDuration;
+        protected DSkinTextBox dTextBoxRemarks;
+        protected DSkinButton dButtonSave;
+        protected DSkinButton dButtonCancel;
+        protected DSkinPanel dPanelMain;
     }
 }

@@ -34,21 +34,32 @@ namespace ICRSystem
         }
 
         /// <summary>
-        /// 保存班组
+        /// 保存按键：只有保存成功才返回 OK，失败时窗体保持打开
         /// </summary>
         private void DButtonSave_Click(object sender, EventArgs e)
+        {
+            if (Save())
+            {
+                DialogResult = DialogResult.OK;
+            }
+        }
+
+        /// <summary>
+        /// 保存，成功时返回 true
+        /// </summary>
+        protected virtual bool Save()
         {
             string id = dTextBoxId.Text.Trim();
             if (id == "")
             {
                 MessageBoxTips.Show("请填写班组代码！");
-                return;
+                return false;
             }
             //班组代码是主键，不能重复
             if (MasterData.SelectWorkTeam(id) != null)
             {
                 MessageBoxTips.Show("此班组代码已经存在班组表中！" + id);
-                return;
+                return false;
             }
 
             WorkTeamInfo workTeamInfo = new WorkTeamInfo()
@@ -62,11 +73,9 @@ namespace ICRSystem
             if (!MasterData.Insert(workTeamInfo))
             {
                 MessageBoxTips.Show("新增班组信息失败！");
-                return;
+                return false;
             }
-
-            // 只有保存成功才返回 OK，失败时窗体保持打开。
-            DialogResult = DialogResult.OK;
+            return true;
         }
 
         /// <summary>

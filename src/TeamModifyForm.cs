@@ -7,7 +7,7 @@ namespace ICRSystem
     /// <summary>
     /// 班组信息修改
     /// </summary>
-    public partial class TeamModifyForm : BaseForm
+    public class TeamModifyForm : TeamInsertForm
     {
         /// <summary>
         /// 正在修改的班组
@@ -19,7 +19,7 @@ namespace ICRSystem
         /// </summary>
         public TeamModifyForm(WorkTeamInfo workTeamInfo)
         {
-            InitializeComponent();
+            Text = "修改班组";
             this.workTeamInfo = workTeamInfo;
             //班组代码是主键，修改时固定不变
             dTextBoxId.Text = workTeamInfo.Id;
@@ -31,30 +31,14 @@ namespace ICRSystem
         }
 
         /// <summary>
-        /// 窗体加载
-        /// </summary>
-        private void TeamModifyForm_Load(object sender, EventArgs e)
-        {
-            if (Owner != null)
-            {
-                BackColor = System.Drawing.Color.FromArgb(255, Owner.BackColor);
-                BackgroundImage = Owner.BackgroundImage;
-            }
-            else
-            {
-                BackColor = System.Drawing.Color.FromArgb(48, 166, 106);
-            }
-        }
-
-        /// <summary>
         /// 保存班组
         /// </summary>
-        private void DButtonSave_Click(object sender, EventArgs e)
+        protected override bool Save()
         {
             if (string.IsNullOrWhiteSpace(workTeamInfo.Id))
             {
                 MessageBoxTips.Show("请填写班组代码！");
-                return;
+                return false;
             }
 
             workTeamInfo.Name = dTextBoxName.Text;
@@ -64,18 +48,9 @@ namespace ICRSystem
             if (!MasterData.Update(workTeamInfo))
             {
                 MessageBoxTips.Show("修改班组信息失败！" + workTeamInfo.Id);
-                return;
+                return false;
             }
-
-            DialogResult = DialogResult.OK;
-        }
-
-        /// <summary>
-        /// 取消关闭
-        /// </summary>
-        private void DButtonCancel_Click(object sender, EventArgs e)
-        {
-            DialogResult = DialogResult.Cancel;
+            return true;
         }
     }
 }

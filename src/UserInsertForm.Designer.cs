@@ -159,16 +159,16 @@ namespace ICRSystem
             ResumeLayout(false);
         }
 
-        private DSkinLabel dLabelUsername;
-        private DSkinLabel dLabelPassword;
-        private DSkinLabel dLabelAuthority;
-        private DSkinLabel dLabelStatus;
-        private DSkinTextBox dTextBoxUsername;
-        private DSkinTextBox dTextBoxPassword;
-        private DSkinComboBox dComboBoxAuthority;
-        private DSkinCheckBox dCheckBoxStatus;
-        private DSkinButton dButtonSave;
-        private DSkinButton dButtonCancel;
-        private DSkinPanel dPanelMain;
+        protected DSkinLabel dLabelUsername;
+        protected DSkinLabel dLabelPassword;
+        protected DSkinLabel dLabelAuthority;
+        protected DSkinLabel dLabelStatus;
+        protected DSkinTextBox dTextBoxUsername;
+        protected DSkinTextBox dTextBoxPassword;
+        protected DSkinComboBox dComboBoxAuthority;
+        protected DSkinCheckBox dCheckBoxStatus;
+        protected DSkinButton dButtonSave;
+        protected DSkinButton dButtonCancel;
+        protected DSkinPanel dPanelMain;
     }
 }

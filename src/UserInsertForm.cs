@@ -76,32 +76,43 @@ namespace ICRSystem
         }
 
         /// <summary>
-        /// 保存用户
+        /// 保存按键：只有保存成功才返回 OK，失败时窗体保持打开
         /// </summary>
         private void DButtonSave_Click(object sender, EventArgs e)
+        {
+            if (Save())
+            {
+                DialogResult = DialogResult.OK;
+            }
+        }
+
+        /// <summary>
+        /// 保存，成功时返回 true
+        /// </summary>
+        protected virtual bool Save()
         {
             string username = dTextBoxUsername.Text.Trim();
             if (username == "")
             {
                 MessageBoxTips.Show("请填写用户名！");
-                return;
+                return false;
             }
             if (dTextBoxPassword.Text == "")
             {
                 MessageBoxTips.Show("请填写密码！");
-                return;
+                return false;
             }
             int authority = GetAuthority(dComboBoxAuthority);
             if (authority < 0)
             {
                 MessageBoxTips.Show("请选择用户权限！");
-                return;
+                return false;
             }
             //用户名是主键，不能重复
             if (MasterData.SelectWorkUser(username) != null)
             {
                 MessageBoxTips.Show("此用户名已经存在用户表中！" + username);
-                return;
+                return false;
             }
 
             WorkUserInfo userInfo = new WorkUserInfo()
@@ -114,11 +125,9 @@ namespace ICRSystem
             if (!MasterData.Insert(userInfo))
             {
                 MessageBoxTips.Show("新增用户信息失败！");
-                return;
+                return false;
             }
-
-            // 只有保存成功才返回 OK，失败时窗体保持打开。
-            DialogResult = DialogResult.OK;
+            return true;
         }
 
         /// <summary>

@@ -7,7 +7,7 @@ namespace ICRSystem
     /// <summary>
     /// 用户信息修改
     /// </summary>
-    public partial class UserModifyForm : BaseForm
+    public class UserModifyForm : UserInsertForm
     {
         /// <summary>
         /// 正在修改的用户
@@ -19,7 +19,7 @@ namespace ICRSystem
         /// </summary>
         public UserModifyForm(WorkUserInfo userInfo)
         {
-            InitializeComponent();
+            Text = "修改用户";
             this.userInfo = userInfo;
             //用户名是主键，修改时固定不变；密码留空表示不修改
             dTextBoxUsername.Text = userInfo.Username;
@@ -29,36 +29,20 @@ namespace ICRSystem
         }
 
         /// <summary>
-        /// 窗体加载
-        /// </summary>
-        private void UserModifyForm_Load(object sender, EventArgs e)
-        {
-            if (Owner != null)
-            {
-                BackColor = System.Drawing.Color.FromArgb(255, Owner.BackColor);
-                BackgroundImage = Owner.BackgroundImage;
-            }
-            else
-            {
-                BackColor = System.Drawing.Color.FromArgb(48, 166, 106);
-            }
-        }
-
-        /// <summary>
         /// 保存用户
         /// </summary>
-        private void DButtonSave_Click(object sender, EventArgs e)
+        protected override bool Save()
         {
             if (string.IsNullOrWhiteSpace(userInfo.Username))
             {
                 MessageBoxTips.Show("请填写用户名！");
-                return;
+                return false;
             }
             int authority = UserInsertForm.GetAuthority(dComboBoxAuthority);
             if (authority < 0)
             {
                 MessageBoxTips.Show("请选择用户权限！");
-                return;
+                return false;
             }
 
             userInfo.Status = dCheckBoxStatus.Checked;
@@ -71,18 +55,9 @@ namespace ICRSystem
             if (!MasterData.Update(userInfo))
             {
                 MessageBoxTips.Show("修改用户信息失败！" + userInfo.Username);
-                return;
+                return false;
             }
-
-            DialogResult = DialogResult.OK;
-        }
-
-        /// <summary>
-        /// 取消关闭
-        /// </summary>
-        private void DButtonCancel_Click(object sender, EventArgs e)
-        {
-            DialogResult = DialogResult.Cancel;
+            return true;
         }
     }
 }

@@ -66,7 +66,9 @@ namespace ICRSystem.Tests
         /// </summary>
         protected static void Click(Form form, string handler)
         {
-            form.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { form, EventArgs.Empty });
+            Type type = form.GetType();
+            while (type.GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.DeclaredOnly) == null) type = type.BaseType;
+            type.GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.DeclaredOnly).Invoke(form, new object[] { form, EventArgs.Empty });
         }
 
         protected string WriteFile(string relativePath, params string[] lines)

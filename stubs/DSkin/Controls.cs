@@ -10,9 +10,57 @@ namespace DSkin.Controls
 
     public class DSkinPanel : Panel
     {
-        public DSkinPanel() { SetStyle(ControlStyles.SupportsTransparentBackColor, true); }
+        public DSkinPanel() { SetStyle(ControlStyles.SupportsTransparentBackColor | ControlStyles.ResizeRedraw, true); }
         public Borders Borders { get; } = new Borders();
         public Image RightBottom { get; set; }
+
+        // The skinned panel draws its Borders (a 1-pixel line per side, if that side's colour is visible);
+        // the login form's input frames are such bordered panels around borderless text boxes.
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            base.OnPaint(e);
+            int r = Width - 1, b = Height - 1;
+            DrawSide(e.Graphics, Borders.TopColor, 0, 0, r, 0);
+            DrawSide(e.Graphics, Borders.BottomColor, 0, b, r, b);
+            DrawSide(e.Graphics, Borders.LeftColor, 0, 0, 0, b);
+            DrawSide(e.Graphics, Borders.RightColor, r, 0, r, b);
+        }
+
+        private static void DrawSide(Graphics g, Color color, int x1, int y1, int x2, int y2)
+        {
+            if (color.A == 0) return;
+            using (var pen = new Pen(color)) g.DrawLine(pen, x1, y1, x2, y2);
+        }
+    }
+
+    internal static class SkinPaint
+    {
+        // A see-through label shows what lies behind it. WinForms (and Mono) only show the parent there,
+        // not a sibling drawn below it (e.g. the coloured band under the login title): this finds the
+        // first visible sibling further back in the z-order that covers the whole control and is opaque.
+        internal static Control OpaqueSiblingBehind(Control control)
+        {
+            Control parent = control.Parent;
+            if (parent == null || control.BackColor.A == 255) return null;
+            for (int i = parent.Controls.GetChildIndex(control) + 1; i < parent.Controls.Count; i++)
+            {
+                Control c = parent.Controls[i];
+                if (c.Visible && c.BackColor.A == 255 && c.Bounds.Contains(control.Bounds)) return c;
+            }
+            return null;
+        }
+
+        // Paints the background of a see-through control: the covering sibling's colour if there is one,
+        // then the control's own (translucent) colour; false if the default painting should run instead.
+        internal static bool PaintOverSibling(Control control, PaintEventArgs e)
+        {
+            Control behind = OpaqueSiblingBehind(control);
+            if (behind == null) return false;
+            using (var brush = new SolidBrush(behind.BackColor)) e.Graphics.FillRectangle(brush, control.ClientRectangle);
+            if (control.BackColor.A > 0)
+                using (var brush = new SolidBrush(control.BackColor)) e.Graphics.FillRectangle(brush, control.ClientRectangle);
+            return true;
+        }
     }
 
     public class DSkinNewPanel : DSkinPanel { }
@@ -21,7 +69,15 @@ namespace DSkin.Controls
 
     public class DSkinLabel : Label
     {
-        public DSkinLabel() { SetStyle(ControlStyles.SupportsTransparentBackColor, true); }
+        // Skinned labels have no background of their own: only the text is drawn over what is behind.
+        // They also size themselves to their text (the designer writes AutoSize = false where a label does not).
+        public DSkinLabel() { SetStyle(ControlStyles.SupportsTransparentBackColor, true); BackColor = Color.Transparent; AutoSize = true; }
+
+        protected override void OnPaintBackground(PaintEventArgs e)
+        {
+            if (!SkinPaint.PaintOverSibling(this, e)) base.OnPaintBackground(e);
+        }
+
         public int EffectValue { get; set; }
         public TextEffects TextEffect { get; set; }
         public TextRenderingHint TextRenderMode { get; set; }
@@ -135,6 +191,14 @@ namespace DSkin.Controls
 
     public class DSkinCheckBox : CheckBox
     {
+        // Like the label: no background of its own.
+        public DSkinCheckBox() { SetStyle(ControlStyles.SupportsTransparentBackColor, true); BackColor = Color.Transparent; }
+
+        protected override void OnPaintBackground(PaintEventArgs e)
+        {
+            if (!SkinPaint.PaintOverSibling(this, e)) base.OnPaintBackground(e);
+        }
+
         public Color CheckFlagColor { get; set; }
         public Color CheckFlagColorDisabled { get; set; }
         public Color CheckRectBackColorDisabled { get; set; }
@@ -158,7 +222,28 @@ namespace DSkin.Controls
 
     public class DSkinTabControl : TabControl
     {
-        public DSkinTabControl() { SetStyle(ControlStyles.SupportsTransparentBackColor, true); }
+        public DSkinTabControl()
+        {
+            SetStyle(ControlStyles.SupportsTransparentBackColor, true);
+            // The tab headers are drawn here with level text: the plain control rotates the text of
+            // side tabs (Alignment Left), which overran the fixed-size items and could not be read.
+            DrawMode = TabDrawMode.OwnerDrawFixed;
+        }
+
+        protected override void OnDrawItem(DrawItemEventArgs e)
+        {
+            base.OnDrawItem(e);
+            if (e.Index < 0 || e.Index >= TabPages.Count) return;
+            Rectangle r = GetTabRect(e.Index);
+            bool selected = e.Index == SelectedIndex;
+            Color back = selected && SelectedBackColors != null && SelectedBackColors.Length > 0
+                ? Color.FromArgb(255, SelectedBackColors[0]) : SystemColors.Control;
+            using (var brush = new SolidBrush(back)) e.Graphics.FillRectangle(brush, r);
+            using (var format = new StringFormat { Alignment = StringAlignment.Center, LineAlignment = StringAlignment.Center })
+            using (var brush = new SolidBrush(selected ? Color.White : SystemColors.ControlText))
+                e.Graphics.DrawString(TabPages[e.Index].Text, TabPages[e.Index].Font, brush, r, format);
+        }
+
         public bool BitmapCache { get; set; }
         public Color[] HoverBackColors { get; set; }
         public Color[] NormalBackColors { get; set; }

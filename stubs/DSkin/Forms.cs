@@ -37,6 +37,17 @@ namespace DSkin.Forms
         public Padding SudokuPartitionWidth { get; set; }
         public Point SystemButtonsOffset { get; set; }
 
+        // The designer's sizes are the pixels the skinned forms were laid out in (with the skin's own fonts,
+        // 8x20 or 6x12 per character); scaling them to this system's default form font (about 6x13 under
+        // Mono) shrank the dialogs so that labels became too short to show their text. So the designer's
+        // value is kept for reading but no font scaling is done (the base stays at SizeF.Empty).
+        private SizeF autoScaleDimensions;
+        public new SizeF AutoScaleDimensions
+        {
+            get => autoScaleDimensions;
+            set => autoScaleDimensions = value;
+        }
+
         // A plain form cannot be see-through: a translucent colour is shown opaque.
         public override Color BackColor
         {

@@ -48,6 +48,7 @@ namespace DSkin.Controls
             RowHeadersVisible = false;
             SelectionMode = DataGridViewSelectionMode.FullRowSelect;
             ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.DisableResizing;
+            BackgroundColor = SystemColors.Window;
         }
 
         public event EventHandler<AcceptTaskEventArgs> AcceptTask;
