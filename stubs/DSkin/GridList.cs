@@ -102,6 +102,8 @@ namespace DSkin.Controls
                 base.Columns.Add(new DataGridViewColumn(cell)
                 {
                     Name = c.Name, HeaderText = c.Name, Width = c.Width, Visible = c.Visble,
+                    // The widths are shares of the grid, so every column (edit/delete too) stays in view.
+                    AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill, FillWeight = c.Width,
                     SortMode = DataGridViewColumnSortMode.NotSortable,
                 });
             }
