@@ -176,7 +176,7 @@ namespace ICRSystem
                     //数据库码包
                     else
                     {
-                        codes = Program.Manager.Select<DataPackage>(a => a.Package == model.SourcePackage && a.Printed == false).Take(model.ExportQuantity).Select(a => a.Barcode).ToArray();
+                        codes = Program.Manager.Select<DataPackage>(a => a.Package == model.SourcePackage && a.Printed == false).Take(model.ExportQuantity > 0 ? model.ExportQuantity : int.MaxValue).Select(a => a.Barcode).ToArray();
                     }
                     //如果指定导出数量大于0
                     if (model.ExportQuantity > 0)

@@ -118,6 +118,11 @@ namespace ICRSystem.Tests
             result = Run(InterfaceManager.ExportPackage(OrderManager.ExportModel));
             Assert.False(result.Success);
             Assert.Equal(2, Program.Manager.Select<DataPackage>(a => !a.Printed).Count);
+
+            OrderManager.ExportModel.ExportQuantity = 0;
+            Assert.True(Run(InterfaceManager.ExportPackage(OrderManager.ExportModel)).Success);
+            Assert.Equal(2, TraceCodes(ActivationFile).Length);
+            Assert.Empty(Program.Manager.Select<DataPackage>(a => !a.Printed));
         }
 
         [Fact]
