@@ -26,7 +26,8 @@ namespace ICRSystem
             // try/catch here.
             Message = "";
             url = url + "/GatherService/GetProduct";
-            var response = new HttpClient().Get(url).Content.ReadAsString();
+            using var client = new HttpClient();
+            var response = client.Get(url).Content.ReadAsString();
             ProductResponse pr = XMLToObject<ProductResponse>(response);
             // An unparseable reply and an empty product list are handled the same way: the raw
             // reply is logged and null is returned.
@@ -51,7 +52,7 @@ namespace ICRSystem
         {
             // Message is assigned on both branches. Exceptions from the POST reach the caller.
             url = url + "/GatherService/UploadProductOrder";
-            var client = new HttpClient();
+            using var client = new HttpClient();
             string xml = ObjectToXML(request);
             // The body is XmlSerializer output with namespace declarations removed by ObjectToXML.
             // The service replies with a CallBackResult document.
@@ -80,7 +81,7 @@ namespace ICRSystem
         public static bool UploadBoxRelation(string url, List<RelationRequest> listRequest, out string Message)
         {
             url = url + "/GatherService/UploadBoxRelationList";
-            var client = new HttpClient();
+            using var client = new HttpClient();
             // The whole list is serialized as one document and sent in a single POST.
             string xml = ObjectToXML(listRequest);
             try
@@ -123,7 +124,7 @@ namespace ICRSystem
         public static bool UploadCaseRelation(string url, List<RelationRequest> listRequest, out string Message)
         {
             url = url + "/GatherService/UploadCaseRelationList";
-            var client = new HttpClient();
+            using var client = new HttpClient();
             string xml = ObjectToXML(listRequest);
             try
             {
@@ -167,7 +168,7 @@ namespace ICRSystem
             {
                 //1 创建一个HttpWebRequest请求
                 HttpWebRequest httpWebRequest =
-                    WebRequest.Create(webserviceurl + "/QrCodeService/GetParentQrCodeByQrCode?qrCode=" + qrCode) as HttpWebRequest;
+                    WebRequest.Create(webserviceurl + "/QrCodeService/GetParentQrCodeByQrCode?qrCode=" + Uri.EscapeDataString(qrCode)) as HttpWebRequest;
                 //2 设置请求方式,默认是GET
                 httpWebRequest.Method = "GET";
                 //3 设置是否和服务器保持长连接
@@ -243,7 +244,7 @@ namespace ICRSystem
             {
                 //1 创建一个HttpWebRequest请求
                 HttpWebRequest httpWebRequest =
-                    WebRequest.Create(webserviceurl + "/QrCodeService/GetQrCodeByParentQrCode?parentQrCode=" + parentQrCode) as HttpWebRequest;
+                    WebRequest.Create(webserviceurl + "/QrCodeService/GetQrCodeByParentQrCode?parentQrCode=" + Uri.EscapeDataString(parentQrCode)) as HttpWebRequest;
                 //2 设置请求方式,默认是GET
                 httpWebRequest.Method = "GET";
                 //3 设置是否和服务器保持长连接
@@ -313,7 +314,7 @@ namespace ICRSystem
             {
                 //1 创建一个HttpWebRequest请求
                 HttpWebRequest httpWebRequest =
-                    WebRequest.Create(webserviceurl + "/QrCodeService/GetQrCodeByParentQrCode?parentQrCode=" + parentQrCode) as HttpWebRequest;
+                    WebRequest.Create(webserviceurl + "/QrCodeService/GetQrCodeByParentQrCode?parentQrCode=" + Uri.EscapeDataString(parentQrCode)) as HttpWebRequest;
                 //2 设置请求方式,默认是GET
                 httpWebRequest.Method = "GET";
                 //3 设置是否和服务器保持长连接
@@ -386,7 +387,7 @@ namespace ICRSystem
             {
                 //1 创建一个HttpWebRequest请求
                 HttpWebRequest httpWebRequest =
-                    WebRequest.Create(webserviceurl + "/QrCodeService/DeleteBoxCode?qrCode=" + qrCode + "&scanUser=" + user) as HttpWebRequest;
+                    WebRequest.Create(webserviceurl + "/QrCodeService/DeleteBoxCode?qrCode=" + Uri.EscapeDataString(qrCode) + "&scanUser=" + Uri.EscapeDataString(user)) as HttpWebRequest;
                 //2 设置请求方式,默认是GET
                 httpWebRequest.Method = "GET";
                 //3 设置是否和服务器保持长连接
@@ -456,7 +457,7 @@ namespace ICRSystem
             {
                 //1 创建一个HttpWebRequest请求
                 HttpWebRequest httpWebRequest =
-                    WebRequest.Create(webserviceurl + "/QrCodeService/DeleteOrderCode?orderCode=" + orderCode + "&scanUser=" + user) as HttpWebRequest;
+                    WebRequest.Create(webserviceurl + "/QrCodeService/DeleteOrderCode?orderCode=" + Uri.EscapeDataString(orderCode) + "&scanUser=" + Uri.EscapeDataString(user)) as HttpWebRequest;
                 //2 设置请求方式,默认是GET
                 httpWebRequest.Method = "GET";
                 //3 设置是否和服务器保持长连接
@@ -525,7 +526,7 @@ namespace ICRSystem
             {
                 //1 创建一个HttpWebRequest请求
                 HttpWebRequest httpWebRequest =
-                    WebRequest.Create(webserviceurl + "/QrCodeService/GetCountByOrderCode?orderCode=" + orderCode) as HttpWebRequest;
+                    WebRequest.Create(webserviceurl + "/QrCodeService/GetCountByOrderCode?orderCode=" + Uri.EscapeDataString(orderCode)) as HttpWebRequest;
                 //2 设置请求方式,默认是GET
                 httpWebRequest.Method = "GET";
                 //3 设置是否和服务器保持长连接
@@ -596,7 +597,7 @@ namespace ICRSystem
             {
                 //1 创建一个HttpWebRequest请求
                 HttpWebRequest httpWebRequest =
-                    WebRequest.Create(webserviceurl + "/QrCodeService/UpdateHeCode?oldQrCode=" + oldQrCode + "&newQrCode=" + newQrCode) as HttpWebRequest;
+                    WebRequest.Create(webserviceurl + "/QrCodeService/UpdateHeCode?oldQrCode=" + Uri.EscapeDataString(oldQrCode) + "&newQrCode=" + Uri.EscapeDataString(newQrCode)) as HttpWebRequest;
                 //2 设置请求方式,默认是GET
                 httpWebRequest.Method = "GET";
                 //3 设置是否和服务器保持长连接
@@ -665,7 +666,7 @@ namespace ICRSystem
             {
                 //1 创建一个HttpWebRequest请求
                 HttpWebRequest httpWebRequest =
-                    WebRequest.Create(webserviceurl + "/QrCodeService/UpdateBoxCode?oldQrCode=" + oldQrCode + "&newQrCode=" + newQrCode) as HttpWebRequest;
+                    WebRequest.Create(webserviceurl + "/QrCodeService/UpdateBoxCode?oldQrCode=" + Uri.EscapeDataString(oldQrCode) + "&newQrCode=" + Uri.EscapeDataString(newQrCode)) as HttpWebRequest;
                 //2 设置请求方式,默认是GET
                 httpWebRequest.Method = "GET";
                 //3 设置是否和服务器保持长连接
@@ -783,7 +784,7 @@ namespace ICRSystem
                     }
                     // Removes the namespace declarations by text replacement. This leaves the
                     // spaces that came before them inside the root tag.
-                    return encoding.GetString(ms.ToArray())
+                    return encoding.GetString(ms.ToArray()).TrimStart('\uFEFF')
                         .Replace("xmlns:xsi=\"http://www.w3.org/2001/XMLSchema-instance\"", "")
                         .Replace("xmlns:xsd=\"http://www.w3.org/2001/XMLSchema\"", ""); ;
                 }

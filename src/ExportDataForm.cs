@@ -161,12 +161,13 @@ namespace ICRSystem
             try
             {
                 // Text that is not a number, or digits beyond the int range, throws here. In that
-                // case the quantity falls back to 10000.
+                // case the user is told and the dialog stays open.
                 OrderManager.ExportModel.ExportQuantity = Convert.ToInt32(this.dTextBoxQuantity.Text);
             }
             catch (Exception)
             {
-                OrderManager.ExportModel.ExportQuantity = 10000;
+                MessageBoxTips.Show("请输入正确的导出数量！", "消 息", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                return;
             }
 
             // The OK button's DialogResult is None, so the dialog closes only here, after

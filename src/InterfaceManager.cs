@@ -32,7 +32,7 @@ namespace ICRSystem
                     String package = DateTime.Now.ToString("yyyyMMddHHmmssfff");
                     //1 取文件名和文件所属产品编码
                     FileInfo fileInfo = new FileInfo(filePath);
-                    String FileName = fileInfo.Name.Replace(fileInfo.Extension, "");
+                    String FileName = Path.GetFileNameWithoutExtension(filePath);
                     // The name of the folder holding the file is the default product code.
                     string productionCode = fileInfo.Directory.Name;
                     //如果是txt文件
@@ -196,6 +196,12 @@ namespace ICRSystem
                     DateTime now = DateTime.Now;
                     //导出的第几个包
                     int num = 0;
+                    //同一天已导出的文件不覆盖，序号接着已有的文件往下排
+                    while (File.Exists(Path.Combine(model.DirectoryPath, $"BatchActive_{Program.Parameter.ProductionCode}{now.ToString("yyMMdd")}{(num + 1).ToString().PadLeft(3, '0')}.xml")))
+                    {
+                        num++;
+                    }
+                    int existing = num;
 
                     // One document is reused for every chunk. Only the children of Codes are
                     // cleared between saves, so each file repeats the same header and batch
@@ -275,8 +281,8 @@ namespace ICRSystem
                                                  .Where(a => codes.Contains(a.Barcode))
                                                  .ExecuteAffrows();
                     }
-                    RecordManager.LogInformation($"导出成功;共导出{num}份文件");
-                    return new LoadingResult(true, $"导出成功;共导出{num}份文件");
+                    RecordManager.LogInformation($"导出成功;共导出{num - existing}份文件");
+                    return new LoadingResult(true, $"导出成功;共导出{num - existing}份文件");
                 }
                 catch (Exception ex)
                 {

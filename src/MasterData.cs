@@ -221,7 +221,7 @@ namespace ICRSystem
                 var userInfo = new WorkUserInfo()
                 {
                     Username = "admin",
-                    Password = GenEncodingPassword("123456", salt),
+                    Password = GenEncodingPassword(Program.Settings.AdminPassword, salt),
                     Authority = 4,
                     Status=true,
                     Salt=salt
@@ -237,6 +237,11 @@ namespace ICRSystem
             {
                 if (GenEncodingPassword(password, model.Salt) == model.Password)
                 {
+                    if (!model.Status)
+                    {
+                        message = "用户已禁用!";
+                        return false;
+                    }
                     message = "验证成功";
                     return true;
                 }

@@ -47,7 +47,7 @@ namespace ICRSystem
         /// </summary>
         private void DButtonSave_Click(object sender, EventArgs e)
         {
-            if (dTextBoxOrderSN.Text == "" || dTextBoxBatchNo.Text == "" || dComboBoxProductInfo.Text == "")
+            if (dTextBoxOrderNo.Text == "" || dTextBoxBatchNo.Text == "" || dComboBoxProductInfo.Text == "")
             {
                 MessageBoxTips.Show("请填写正确的工单信息！");
                 return;

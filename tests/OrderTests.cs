@@ -41,11 +41,13 @@ namespace ICRSystem.Tests
         }
 
         [Fact]
-        public void WorkOrderWithoutBatch_WithAStoredOrderNo_OrWithoutProductCodeIsRefused()
+        public void WorkOrderWithoutOrderNoOrBatch_WithAStoredOrderNo_OrWithoutProductCodeIsRefused()
         {
             Program.Manager.Insert(new WorkOrder { OrderSN = "SN0", OrderNo = "WO1" });
             using (var form = new OrderInsertForm())
             {
+                Fill(form, "", "B1", "P1 绿茶");
+                Assert.Equal(new[] { "请填写正确的工单信息！" }, Messages(() => Click(form, "DButtonSave_Click")));
                 Fill(form, "WO2", "", "P1 绿茶");
                 Assert.Equal(new[] { "请填写正确的工单信息！" }, Messages(() => Click(form, "DButtonSave_Click")));
                 Fill(form, "WO1", "B1", "P1 绿茶");
@@ -82,7 +84,7 @@ namespace ICRSystem.Tests
             return doc.SelectNodes("//Code").Cast<XmlElement>().Select(e => e.GetAttribute("traceCode")).ToArray();
         }
 
-        string ActivationFile => Path.Combine(Folder, $"BatchActive_PC{DateTime.Now:yyMMdd}001.xml");
+        string ActivationFile(int number = 1) => Path.Combine(Folder, $"BatchActive_PC{DateTime.Now:yyMMdd}{number:000}.xml");
 
         [Fact]
         public void StoredPackageExportsTheAskedCodesAndMarksThemExported()
@@ -105,9 +107,9 @@ namespace ICRSystem.Tests
             }
             LoadingResult result = Run(InterfaceManager.ExportPackage(OrderManager.ExportModel));
             Assert.True(result.Success, result.Message);
-            Assert.Equal(3, TraceCodes(ActivationFile).Length);
-            Assert.All(TraceCodes(ActivationFile), code => Assert.Matches("^C[1-5]$", code));
-            var batch = (XmlElement)new XmlDocument().Also(d => d.Load(ActivationFile)).SelectSingleNode("//Batch");
+            Assert.Equal(3, TraceCodes(ActivationFile()).Length);
+            Assert.All(TraceCodes(ActivationFile()), code => Assert.Matches("^C[1-5]$", code));
+            var batch = (XmlElement)new XmlDocument().Also(d => d.Load(ActivationFile())).SelectSingleNode("//Batch");
             Assert.Equal(("BATCH1", DateTime.Now.ToString("yyyy-MM-dd")), (batch.GetAttribute("batchCode"), batch.GetAttribute("productDate")));
 
             using (var form = new ExportDataForm())
@@ -120,8 +122,9 @@ namespace ICRSystem.Tests
             Assert.Equal(2, Program.Manager.Select<DataPackage>(a => !a.Printed).Count);
 
             OrderManager.ExportModel.ExportQuantity = 0;
-            Assert.True(Run(InterfaceManager.ExportPackage(OrderManager.ExportModel)).Success);
-            Assert.Equal(2, TraceCodes(ActivationFile).Length);
+            Assert.Equal("导出成功;共导出1份文件", Run(InterfaceManager.ExportPackage(OrderManager.ExportModel)).Message);
+            Assert.Equal(2, TraceCodes(ActivationFile(2)).Length);
+            Assert.Equal(3, TraceCodes(ActivationFile()).Length);
             Assert.Empty(Program.Manager.Select<DataPackage>(a => !a.Printed));
         }
 
@@ -140,7 +143,7 @@ namespace ICRSystem.Tests
                 Assert.Equal(DialogResult.OK, form.DialogResult);
             }
             Assert.True(Run(InterfaceManager.ExportPackage(OrderManager.ExportModel)).Success);
-            Assert.Equal(new[] { "L1", "L2", "L3", "L4" }, TraceCodes(ActivationFile));
+            Assert.Equal(new[] { "L1", "L2", "L3", "L4" }, TraceCodes(ActivationFile()));
         }
     }
 

@@ -3,6 +3,7 @@ using System.Diagnostics;
 using System.IO;
 using System.Threading;
 using System.Windows.Forms;
+using ICRSystem.Models;
 using Xunit;
 
 namespace ICRSystem.Tests
@@ -30,6 +31,15 @@ namespace ICRSystem.Tests
             Assert.Equal("用户不存在!", message);
             Assert.False(MasterData.LoginCheck("", "", out message));
             Assert.Equal("用户不存在!", message);
+
+            MasterData.Insert(new WorkUserInfo { Username = "off", Salt = "s", Password = MasterData.GenEncodingPassword("pw", "s"), Status = false });
+            Assert.False(MasterData.LoginCheck("off", "pw", out message));
+            Assert.Equal("用户已禁用!", message);
+
+            MasterData.DeleteWorkUser();
+            Program.Settings.AdminPassword = "k9";
+            MasterData.InitUser();
+            Assert.True(MasterData.LoginCheck("admin", "k9", out _));
         }
 
         [Fact]
