@@ -61,8 +61,8 @@ namespace ICRSystem
         private bool sendState;
         private readonly PrinterLockList PrinterList = new PrinterLockList();
         private readonly RelationLockList<string> Relationlist = new RelationLockList<string>();
-        private Thread th1;
-        private Thread th2;
+        private Thread printThread;
+        private Thread bindingThread;
         /// <summary>
         /// Shared by camera and manual input; the check handler writes Result into this instance
         /// before it is read back.
@@ -129,7 +129,7 @@ namespace ICRSystem
         /// <summary>
         /// 打印控制线程（每一次通知，最大打印N条记录）
         /// </summary>
-        private void Job1()
+        private void PrintJob()
         {
             // Consumes print jobs in order; each job's field set is sent Count times before
             // removal.
@@ -156,7 +156,7 @@ namespace ICRSystem
         /// <summary>
         /// 喷码打标对应队列处理线程
         /// </summary>
-        private void Job2()
+        private void BindingJob()
         {
             // Drains the binding queue one entry per 200 ms.
             do
@@ -256,10 +256,10 @@ namespace ICRSystem
                 ExitState = false;
                 // Background threads, so they cannot keep the process alive; calling OpenConnect
                 // again starts a second pair.
-                th1 = new Thread(Job1) { IsBackground = true };
-                th1.Start();
-                th2 = new Thread(Job2) { IsBackground = true };
-                th2.Start();
+                printThread = new Thread(PrintJob) { IsBackground = true };
+                printThread.Start();
+                bindingThread = new Thread(BindingJob) { IsBackground = true };
+                bindingThread.Start();
                 return state;
             }
             catch (Exception e)
@@ -287,8 +287,8 @@ namespace ICRSystem
             ExitState = true;
             Application.DoEvents();
             // Each join waits at most one loop sleep plus any send or handler in progress.
-            th1?.Join();
-            th2?.Join();
+            printThread?.Join();
+            bindingThread?.Join();
         }
 
         /// <summary>

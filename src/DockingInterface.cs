@@ -93,9 +93,9 @@ namespace ICRSystem
                 // with these left in, deserializing fails and the upload is reported as failed.
                 // This is an exact text match, so any change in attribute order or spacing from
                 // the server stops it from matching.
-                var ss = response.Replace(" z:Id=\"i1\" xmlns=\"http://schemas.datacontract.org/2004/07/MIROLIX.Service.Contracts.Utility\" xmlns:i=\"http://www.w3.org/2001/XMLSchema-instance\" xmlns:z=\"http://schemas.microsoft.com/2003/10/Serialization/\"", "");
+                var plainResponse = response.Replace(" z:Id=\"i1\" xmlns=\"http://schemas.datacontract.org/2004/07/MIROLIX.Service.Contracts.Utility\" xmlns:i=\"http://www.w3.org/2001/XMLSchema-instance\" xmlns:z=\"http://schemas.microsoft.com/2003/10/Serialization/\"", "");
 
-                var callResult = XMLToObject<CallBackResult>(ss);
+                var callResult = XMLToObject<CallBackResult>(plainResponse);
                 if (callResult != null)
                 {
                     Message = callResult.Message;

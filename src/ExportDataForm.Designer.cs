@@ -553,7 +553,7 @@ namespace ICRSystem
             this.NormalBox.ToolTip = "还原";
             this.ShowInTaskbar = false;
             this.Text = "工单确认";
-            this.Load += new System.EventHandler(this.ProductManagerForm_Load);
+            this.Load += new System.EventHandler(this.ExportDataForm_Load);
             this.dPanelOperation.ResumeLayout(false);
             this.dSkinPanel1.ResumeLayout(false);
             this.dSkinPanel7.ResumeLayout(false);

@@ -16,7 +16,7 @@ namespace ICRSystem
             InitializeComponent();
         }
 
-        private void ProductManagerForm_Load(object sender, EventArgs e)
+        private void ExportDataForm_Load(object sender, EventArgs e)
         {
             if (this.Owner != null)
             {
@@ -73,26 +73,26 @@ namespace ICRSystem
             });
             if (list != null)
             {
-                List<object> list2 = new List<object>();
+                List<object> rows = new List<object>();
                 foreach (var item in list)
                 {
                     // These are two count queries per package row, so loading costs two queries
                     // for each work order. The first counts every code in the package, the second
                     // only those marked printed.
-                    var count = Program.Manager.Instance.Select<DataPackage>().Where(a => a.Package == item.OrderSN).Count();
-                    var count1 = Program.Manager.Instance.Select<DataPackage>().Where(a => a.Package == item.OrderSN && a.Printed == true).Count();
-                    list2.Add(new
+                    var totalCount = Program.Manager.Instance.Select<DataPackage>().Where(a => a.Package == item.OrderSN).Count();
+                    var printedCount = Program.Manager.Instance.Select<DataPackage>().Where(a => a.Package == item.OrderSN && a.Printed == true).Count();
+                    rows.Add(new
                     {
                         item.OrderSN,
                         item.OrderNo,
                         item.ProductCode,
                         item.CreationDate,
                         item.PlanNumber,
-                        TotalQuantity = count,//条码数量
-                        PrintedQuantity = count1,//已打印数量
+                        TotalQuantity = totalCount,//条码数量
+                        PrintedQuantity = printedCount,//已打印数量
                     });
                 }
-                this.dGridListData.DataSource = list2;
+                this.dGridListData.DataSource = rows;
                 // The validity date defaults to the production date plus three years minus one
                 // day. For example, 2024-03-01 gives 2027-02-28.
                 this.dDtpValidityDate.Value = this.dDtpProductDate.Value.AddYears(3).AddDays(-1);
@@ -152,7 +152,7 @@ namespace ICRSystem
             OrderManager.ExportModel.DirectoryPath = this.dTextBoxDirectoryPath.Text;
             OrderManager.ExportModel.BatchCode = this.dTextBoxBatchCode.Text;
             OrderManager.ExportModel.ProductCode = product.Id;
-            OrderManager.ExportModel.ProdcutName = product.Name;
+            OrderManager.ExportModel.ProductName = product.Name;
             OrderManager.ExportModel.ProductSpec = product.PackageSize;
             // The dates are stored as yyyy-MM-dd text.
             OrderManager.ExportModel.ProductDate = this.dDtpProductDate.Value.ToString("yyyy-MM-dd");
@@ -186,9 +186,9 @@ namespace ICRSystem
             {
                 return;
             }
-            string order_no = this.dGridListData.SelectedItem.Cells[0].Value.ToString();
-            string order_sn = this.dGridListData.SelectedItem.Cells[1].Value.ToString();
-            string product_code = this.dGridListData.SelectedItem.Cells[2].Value.ToString();
+            string order_sn = this.dGridListData.SelectedItem.Cells[0].Value.ToString();
+            string order_no = this.dGridListData.SelectedItem.Cells[1].Value.ToString();
+            string total_quantity = this.dGridListData.SelectedItem.Cells[2].Value.ToString();
         }
 
         private void DTextBoxPreprintQuantity_KeyPress(object sender, KeyPressEventArgs e)

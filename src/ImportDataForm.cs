@@ -97,7 +97,7 @@ namespace ICRSystem
 
             OrderManager.ExportModel.BatchCode = this.dTextBoxBatchCode.Text;
             OrderManager.ExportModel.ProductCode = product.Id;
-            OrderManager.ExportModel.ProdcutName = product.Name;
+            OrderManager.ExportModel.ProductName = product.Name;
             OrderManager.ExportModel.ProductSpec = product.PackageSize;
             OrderManager.ExportModel.ProductDate = this.dDtpProductDate.Value.ToString("yyyy-MM-dd");
             OrderManager.ExportModel.ValidityDate = this.dDtpValidityDate.Value.ToString("yyyy-MM-dd");

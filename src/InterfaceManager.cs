@@ -301,7 +301,7 @@ namespace ICRSystem
         public String SourcePackage { get; set; }
         public String DirectoryPath { get; set; }
         public String ProductCode { get; set; }
-        public String ProdcutName { get; set; }
+        public String ProductName { get; set; }
         public String ProductSpec { get; set; }
         public String BatchCode { get; set; }
         public String ProductDate { get; set; }

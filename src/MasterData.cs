@@ -104,10 +104,10 @@ namespace ICRSystem
         #region 数据处理
         public static bool LoadWorkTeam(ComboBox comboBox, string strWhere = "", int display = 1)
         {
-            List<WorkTeamInfo> products = Program.Manager.Select<WorkTeamInfo>(strWhere);
+            List<WorkTeamInfo> teams = Program.Manager.Select<WorkTeamInfo>(strWhere);
 
             comboBox.Items.Clear();
-            foreach (WorkTeamInfo item in products)
+            foreach (WorkTeamInfo item in teams)
             {
                 if (display == 1)
                 {
@@ -144,9 +144,9 @@ namespace ICRSystem
         }
 
 
-        public static bool Insert(WorkTeamInfo product)
+        public static bool Insert(WorkTeamInfo team)
         {
-            return Program.Manager.Insert<WorkTeamInfo>(product) > 0;
+            return Program.Manager.Insert<WorkTeamInfo>(team) > 0;
         }
 
         public static bool Insert(List<WorkTeamInfo> list)
@@ -154,9 +154,9 @@ namespace ICRSystem
             return Program.Manager.Insert<WorkTeamInfo>(list) > 0;
         }
 
-        public static bool Update(WorkTeamInfo product)
+        public static bool Update(WorkTeamInfo team)
         {
-            return Program.Manager.Update<WorkTeamInfo>(product, new { product.Id }) > 0;
+            return Program.Manager.Update<WorkTeamInfo>(team, new { team.Id }) > 0;
         }
 
 
@@ -178,9 +178,9 @@ namespace ICRSystem
         }
         #endregion
         #region 用户
-        public static bool Insert(WorkUserInfo product)
+        public static bool Insert(WorkUserInfo user)
         {
-            return Program.Manager.Insert<WorkUserInfo>(product) > 0;
+            return Program.Manager.Insert<WorkUserInfo>(user) > 0;
         }
 
         public static bool Insert(List<WorkUserInfo> list)
@@ -188,9 +188,9 @@ namespace ICRSystem
             return Program.Manager.Insert<WorkUserInfo>(list) > 0;
         }
 
-        public static bool Update(WorkUserInfo product)
+        public static bool Update(WorkUserInfo user)
         {
-            return Program.Manager.Update<WorkUserInfo>(product, new { product.Username }) > 0;
+            return Program.Manager.Update<WorkUserInfo>(user, new { user.Username }) > 0;
         }
 
 

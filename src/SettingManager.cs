@@ -173,17 +173,17 @@ namespace ICRSystem
         /// </summary>
         public static bool Export(string archivePath, bool settings)
         {
-            MemoryStream stream1 = null, stream3 = null;
+            MemoryStream applicationConfigStream = null, parametersConfigStream = null;
 
             try
             {
                 var streams = new List<ZipEntryInfo>();
                 if (settings)
                 {
-                    stream1 = Settings.SaveToMemoryStream();
-                    streams.Add(new ZipEntryInfo(stream1, ApplicationConfigFileName));
-                    stream3 = Parameter.SaveToMemoryStream();
-                    streams.Add(new ZipEntryInfo(stream3, ParametersConfigFileName));
+                    applicationConfigStream = Settings.SaveToMemoryStream();
+                    streams.Add(new ZipEntryInfo(applicationConfigStream, ApplicationConfigFileName));
+                    parametersConfigStream = Parameter.SaveToMemoryStream();
+                    streams.Add(new ZipEntryInfo(parametersConfigStream, ParametersConfigFileName));
                 }
 
                 ZipManager.Compress(archivePath, streams, CompressionLevel.Optimal);
@@ -197,8 +197,8 @@ namespace ICRSystem
             }
             finally
             {
-                if (stream1 != null) stream1.Dispose();
-                if (stream3 != null) stream3.Dispose();
+                if (applicationConfigStream != null) applicationConfigStream.Dispose();
+                if (parametersConfigStream != null) parametersConfigStream.Dispose();
             }
 
             return false;

@@ -93,7 +93,7 @@ namespace ICRSystem.Tests
             Run(InterfaceManager.ImportPackage(WriteFile("P1/pack.txt", url + "C1", url + "C2", url + "C3", url + "C4", url + "C5")));
             using (var form = new ExportDataForm())
             {
-                Click(form, "ProductManagerForm_Load");
+                Click(form, "ExportDataForm_Load");
                 var grid = Field<DSkinGridList>(form, "dGridListData");
                 Assert.Equal(new object[] { "pack.txt", 5L, 0L }, new[] { 1, 2, 3 }.Select(i => grid.Rows[0].Cells[i].Value));
                 grid.SelectedIndex = 0;
@@ -114,7 +114,7 @@ namespace ICRSystem.Tests
 
             using (var form = new ExportDataForm())
             {
-                Click(form, "ProductManagerForm_Load");
+                Click(form, "ExportDataForm_Load");
                 Assert.Equal(3L, Field<DSkinGridList>(form, "dGridListData").Rows[0].Cells[3].Value);
             }
             result = Run(InterfaceManager.ExportPackage(OrderManager.ExportModel));

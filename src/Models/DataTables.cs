@@ -22,7 +22,7 @@ namespace ICRSystem.Models
         ///</summary>
         public string Name { get; set; }
         /// <summary>
-        /// PakageSize       
+        /// PackageSize       
         ///产品包装规格		
         ///</summary>
         public string PackageSize { get; set; }
