@@ -188,7 +188,7 @@ namespace ICRSystem
                 {
                     StreamReader sr = new StreamReader(httpWebResponse.GetResponseStream(), Encoding.UTF8);
 
-                    string resultList = sr.ReadToEnd().ToString();
+                    string resultList = sr.ReadToEnd();
 
                     // DeSerialize returns null for an empty or malformed body instead of throwing.
                     ResultResponse result = DeSerialize<ResultResponse>(resultList);
@@ -260,7 +260,7 @@ namespace ICRSystem
                 {
                     StreamReader sr = new StreamReader(httpWebResponse.GetResponseStream(), Encoding.UTF8);
 
-                    string resultList = sr.ReadToEnd().ToString();
+                    string resultList = sr.ReadToEnd();
 
                     ResultResponseQrCodeList result = DeSerialize<ResultResponseQrCodeList>(resultList);
 
@@ -330,7 +330,7 @@ namespace ICRSystem
                 {
                     StreamReader sr = new StreamReader(httpWebResponse.GetResponseStream(), Encoding.UTF8);
 
-                    string resultList = sr.ReadToEnd().ToString();
+                    string resultList = sr.ReadToEnd();
 
                     ResultResponseQrCodeList result = DeSerialize<ResultResponseQrCodeList>(resultList);
 
@@ -403,7 +403,7 @@ namespace ICRSystem
                 {
                     StreamReader sr = new StreamReader(httpWebResponse.GetResponseStream(), Encoding.UTF8);
 
-                    string resultList = sr.ReadToEnd().ToString();
+                    string resultList = sr.ReadToEnd();
 
                     ResultResponse result = DeSerialize<ResultResponse>(resultList);
 
@@ -473,7 +473,7 @@ namespace ICRSystem
                 {
                     StreamReader sr = new StreamReader(httpWebResponse.GetResponseStream(), Encoding.UTF8);
 
-                    string resultList = sr.ReadToEnd().ToString();
+                    string resultList = sr.ReadToEnd();
 
                     ResultResponse result = DeSerialize<ResultResponse>(resultList);
 
@@ -542,7 +542,7 @@ namespace ICRSystem
                 {
                     StreamReader sr = new StreamReader(httpWebResponse.GetResponseStream(), Encoding.UTF8);
 
-                    string resultList = sr.ReadToEnd().ToString();
+                    string resultList = sr.ReadToEnd();
 
                     ResultResponse result = DeSerialize<ResultResponse>(resultList);
 
@@ -613,7 +613,7 @@ namespace ICRSystem
                 {
                     StreamReader sr = new StreamReader(httpWebResponse.GetResponseStream(), Encoding.UTF8);
 
-                    string resultList = sr.ReadToEnd().ToString();
+                    string resultList = sr.ReadToEnd();
 
                     ResultResponse result = DeSerialize<ResultResponse>(resultList);
 
@@ -682,7 +682,7 @@ namespace ICRSystem
                 {
                     StreamReader sr = new StreamReader(httpWebResponse.GetResponseStream(), Encoding.UTF8);
 
-                    string resultList = sr.ReadToEnd().ToString();
+                    string resultList = sr.ReadToEnd();
 
                     ResultResponse result = DeSerialize<ResultResponse>(resultList);
 

@@ -193,8 +193,8 @@ namespace ICRSystem
 
         private void DTextBoxPreprintQuantity_KeyPress(object sender, KeyPressEventArgs e)
         {
-            // Char 8 is Backspace. Apart from Backspace, only the digits 0 to 9 are let through.
-            if (e.KeyChar != (char)8)
+            // Apart from Backspace, only the digits 0 to 9 are let through.
+            if (e.KeyChar != (char)Keys.Back)
             {
                 if (e.KeyChar < '0' || e.KeyChar > '9')
                 {

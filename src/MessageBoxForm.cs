@@ -112,24 +112,24 @@ namespace ICRSystem
 			// The box stays visible even with no image, so its 98 px top band keeps the title and
 			// text in the same place.
 			dPictureBox.Visible = true;
-			// MessageBoxIcon names share numeric values: Error, Hand and Stop are 16; Question is
-			// 32; Warning and Exclamation are 48; Information and Asterisk are 64. Switching on
-			// the number covers every alias. Any other value shows no image.
-			switch (Convert.ToInt32(icon))
+			// MessageBoxIcon names share values: Error, Hand and Stop are one; Warning and
+			// Exclamation are one; Information and Asterisk are one. Each case covers its aliases.
+			// Any other value shows no image.
+			switch (icon)
 			{
-				case 0:
+				case MessageBoxIcon.None:
 					dPictureBox.BackgroundImage = null;
 					break;
-				case 16:
+				case MessageBoxIcon.Error:
 					dPictureBox.BackgroundImage = Resources.Tips_ErrorZoom;
 					break;
-				case 32:
+				case MessageBoxIcon.Question:
 					dPictureBox.BackgroundImage = Resources.Tips_QuestionZoom;
 					break;
-				case 48:
+				case MessageBoxIcon.Warning:
 					dPictureBox.BackgroundImage = Resources.Tips_WarningZoom;
 					break;
-				case 64:
+				case MessageBoxIcon.Information:
 					dPictureBox.BackgroundImage = Resources.Tips_InformationZoom;
 					break;
 				default:
