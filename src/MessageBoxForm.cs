@@ -112,9 +112,8 @@ namespace ICRSystem
 			// The box stays visible even with no image, so its 98 px top band keeps the title and
 			// text in the same place.
 			dPictureBox.Visible = true;
-			// MessageBoxIcon names share values: Error, Hand and Stop are one; Warning and
-			// Exclamation are one; Information and Asterisk are one. Each case covers its aliases.
-			// Any other value shows no image.
+			// Error, Hand and Stop share one value, as do Warning and Exclamation, and Information
+			// and Asterisk, so each case also covers its aliases. Any other value shows no image.
 			switch (icon)
 			{
 				case MessageBoxIcon.None:
