@@ -196,8 +196,9 @@ namespace ICRSystem
                     DateTime now = DateTime.Now;
                     //导出的第几个包
                     int num = 0;
+                    string FileNameOf(int number) => Path.Combine(model.DirectoryPath, $"BatchActive_{Program.Parameter.ProductionCode}{now.ToString("yyMMdd")}{number.ToString().PadLeft(3, '0')}.xml");
                     //同一天已导出的文件不覆盖，序号接着已有的文件往下排
-                    while (File.Exists(Path.Combine(model.DirectoryPath, $"BatchActive_{Program.Parameter.ProductionCode}{now.ToString("yyMMdd")}{(num + 1).ToString().PadLeft(3, '0')}.xml")))
+                    while (File.Exists(FileNameOf(num + 1)))
                     {
                         num++;
                     }
@@ -255,7 +256,7 @@ namespace ICRSystem
                         {
                             num++;
                             //文件名后缀为递增三位数
-                            string fileName = Path.Combine(model.DirectoryPath, $"BatchActive_{Program.Parameter.ProductionCode}{now.ToString("yyMMdd")}{num.ToString().PadLeft(3, '0')}.xml");
+                            string fileName = FileNameOf(num);
                             doc.Save(fileName);
                             DebugHelper.WriteLine("正在导出:" + fileName);
                             Codes.RemoveAll();
@@ -265,7 +266,7 @@ namespace ICRSystem
                     if (Codes.ChildNodes.Count > 0)
                     {
                         num++;
-                        string fileName = Path.Combine(model.DirectoryPath, $"BatchActive_{Program.Parameter.ProductionCode}{now.ToString("yyMMdd")}{num.ToString().PadLeft(3, '0')}.xml");
+                        string fileName = FileNameOf(num);
                         doc.Save(fileName);
                         DebugHelper.WriteLine("正在导出:" + fileName);
                         Codes.RemoveAll();
